@@ -77,20 +77,16 @@ namespace OBVELOR.BLL
 			object objModel = LTP.Common.DataCache.GetCache(CacheKey);
 			if (objModel == null)
 			{
-				try
+				objModel = dal.GetModel(ID);
+				// A null result is not cached, so a missing record is looked up again on the
+				// next call.
+				if (objModel != null)
 				{
-					objModel = dal.GetModel(ID);
-					// A null result is not cached, so a missing record is looked up again on the
-					// next call.
-					if (objModel != null)
-					{
-						int ModelCache = LTP.Common.ConfigHelper.GetConfigInt("ModelCache");
-						// The entry expires "ModelCache" minutes from now and has no sliding
-						// window.
-						LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
-					}
+					int ModelCache = LTP.Common.ConfigHelper.GetConfigInt("ModelCache");
+					// The entry expires "ModelCache" minutes from now and has no sliding
+					// window.
+					LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 				}
-				catch{}
 			}
 			return (OBVELOR.Model.AdminUser)objModel;
 		}

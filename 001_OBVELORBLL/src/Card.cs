@@ -66,18 +66,14 @@ namespace OBVELOR.BLL
 			object objModel = LTP.Common.DataCache.GetCache(CacheKey);
 			if (objModel == null)
 			{
-				try
+				objModel = dal.GetModel(CardID);
+				// Only found cards are cached, for "ModelCache" minutes with no sliding
+				// window. A missing card is queried again on the next call.
+				if (objModel != null)
 				{
-					objModel = dal.GetModel(CardID);
-					// Only found cards are cached, for "ModelCache" minutes with no sliding
-					// window. A missing card is queried again on the next call.
-					if (objModel != null)
-					{
-						int ModelCache = LTP.Common.ConfigHelper.GetConfigInt("ModelCache");
-						LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
-					}
+					int ModelCache = LTP.Common.ConfigHelper.GetConfigInt("ModelCache");
+					LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 				}
-				catch{}
 			}
 			return (OBVELOR.Model.Card)objModel;
 		}

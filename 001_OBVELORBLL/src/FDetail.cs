@@ -67,18 +67,14 @@ namespace OBVELOR.BLL
 			object objModel = LTP.Common.DataCache.GetCache(CacheKey);
 			if (objModel == null)
 			{
-				try
+				objModel = dal.GetModel(DID);
+				// A null result is not cached, so the next call queries again. Found records
+				// expire after the configured "ModelCache" minutes.
+				if (objModel != null)
 				{
-					objModel = dal.GetModel(DID);
-					// A null result is not cached, so the next call queries again. Found records
-					// expire after the configured "ModelCache" minutes.
-					if (objModel != null)
-					{
-						int ModelCache = LTP.Common.ConfigHelper.GetConfigInt("ModelCache");
-						LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
-					}
+					int ModelCache = LTP.Common.ConfigHelper.GetConfigInt("ModelCache");
+					LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 				}
-				catch{}
 			}
 			return (OBVELOR.Model.FDetail)objModel;
 		}

@@ -76,18 +76,14 @@ namespace OBVELOR.BLL
 			object objModel = LTP.Common.DataCache.GetCache(CacheKey);
 			if (objModel == null)
 			{
-				try
+				objModel = dal.GetModel(UID);
+				// Null results are not cached, so a missing user is queried again. Found users
+				// expire after the configured "ModelCache" minutes.
+				if (objModel != null)
 				{
-					objModel = dal.GetModel(UID);
-					// Null results are not cached, so a missing user is queried again. Found users
-					// expire after the configured "ModelCache" minutes.
-					if (objModel != null)
-					{
-						int ModelCache = LTP.Common.ConfigHelper.GetConfigInt("ModelCache");
-						LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
-					}
+					int ModelCache = LTP.Common.ConfigHelper.GetConfigInt("ModelCache");
+					LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 				}
-				catch{}
 			}
 			return (OBVELOR.Model.FUser)objModel;
 		}

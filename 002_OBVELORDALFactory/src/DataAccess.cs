@@ -30,16 +30,10 @@ namespace OBVELOR.DALFactory
             object objType = DataCache.GetCache(ClassNamespace);
             if (objType == null)
             {
-                // Any load or creation failure is swallowed and null is returned, so callers get
-                // null rather than an exception when the configured assembly or type is missing.
-                try
-                {
-                    // The type name is built from the assembly name, so the assembly's root
-                    // namespace must equal its name; for example "X" yields "X.FAccount".
-                    objType = Assembly.Load(AssemblyPath).CreateInstance(ClassNamespace);
-                    DataCache.SetCache(ClassNamespace, objType);// 写入缓冲
-                }
-                catch { }
+                // The type name is built from the assembly name, so the assembly's root
+                // namespace must equal its name; for example "X" yields "X.FAccount".
+                objType = Assembly.Load(AssemblyPath).CreateInstance(ClassNamespace);
+                DataCache.SetCache(ClassNamespace, objType);// 写入缓冲
             }
             return objType;
 
