@@ -34,10 +34,9 @@ namespace OBVELOR.BLL
 		public static DataTable GetPageContent(DataSet ds,int CurrentPage,int PageSize,int RecordCount)
 		{
 			int TotalPage=GetTotalPage(PageSize,RecordCount);
-			DataTable dt=new DataTable();
 			// Clone copies the column layout only, so page rows can be added without touching the
 			// source table.
-			dt=ds.Tables[0].Clone();
+			DataTable dt=ds.Tables[0].Clone();
 			if(TotalPage<2)
 			{
 				// With fewer than two pages the source table itself is returned, not a copy, and
